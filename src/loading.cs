@@ -1,0 +1,69 @@
+using System;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using UnityScript.Lang;
+
+[Serializable]
+public class loading : MonoBehaviour
+{
+	public Texture2D loadingTexture;
+
+	public bool av = true;
+
+	public float loadingX;
+
+	public float loadingY;
+
+	public float bolumX;
+
+	public float bolumY;
+
+	public GameObject levelMenu;
+
+	private float ekranGenisligiX;
+
+	private float ekranGenisligiY;
+
+	public virtual void OnGUI()
+	{
+		if (av)
+		{
+			// Drawn centred by Update; the quarter-screen rect is fit-scaled, so the 200-pixel
+			// centring offset only matches when a quarter of the screen is near 200 pixels.
+			GUI.DrawTexture(new Rect(loadingX, loadingY, ekranGenisligiX / (float)4, ekranGenisligiY / (float)4), loadingTexture, ScaleMode.ScaleToFit, true, 0);
+		}
+	}
+
+	public virtual void Start()
+	{
+		ekranGenisligiX = Screen.width;
+		ekranGenisligiY = Screen.height;
+		// A value of -1 keeps the screen from dimming while this scene runs.
+		Screen.sleepTimeout = -1;
+		if (av)
+		{
+			av = false;
+		}
+	}
+
+	public virtual void Update()
+	{
+		loadingX = (ekranGenisligiX - (float)200) / (float)2;
+		loadingY = (ekranGenisligiY - (float)200) / (float)2;
+		// Shows the overlay only while a level load is in progress, overriding the false set in
+		// Start.
+		if (Application.isLoadingLevel)
+		{
+			av = true;
+		}
+		else
+		{
+			av = false;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,258 @@
+using System;
+using System.Collections;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using UnityScript.Lang;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class pauseMenu : MonoBehaviour
+{
+	public GameObject pausePanel;
+
+	public GameObject GameOverPanel;
+
+	public bool paused;
+
+	public bool oyunBittiMi;
+
+	public bool bolumTamamlandiMi;
+
+	public int intGirdiMi;
+
+	public bool carptiMi;
+
+	private int intGecisReklamGosterim;
+
+	private bool motorDurduMu = true;
+
+	private bool pauseReklamSayisiGirdiMi;
+
+	public int[] leveller;
+
+	public virtual void Start()
+	{
+		pausePanel.SetActive(false);
+		GameOverPanel.SetActive(false);
+		intGecisReklamGosterim = PlayerPrefs.GetInt("reklamSayisi");
+		carptiMi = false;
+		intGirdiMi = 0;
+		Screen.showCursor = true;
+		Screen.lockCursor = false;
+		paused = false;
+		oyunBittiMi = false;
+		bolumTamamlandiMi = false;
+	}
+
+	public virtual void Update()
+	{
+		// Escape is ignored once the game is over, so the game-over menu cannot be dismissed.
+		if (Input.GetKeyDown("escape") && !oyunBittiMi)
+		{
+			// Pause state is read from timeScale: exactly 1 means running, anything else means
+			// paused.
+			if (Time.timeScale == 1f)
+			{
+				pauseGame();
+				paused = true;
+			}
+			else
+			{
+				resumeGame();
+				paused = false;
+			}
+		}
+	}
+
+	public virtual void resumeGame()
+	{
+		pauseMenu pauseMenu = this;
+		Time.timeScale = 1f;
+		pauseMenu.pauseMenuGotur();
+		Screen.showCursor = true;
+		Screen.lockCursor = false;
+		AudioListener.pause = false;
+		paused = false;
+		oyunBittiMi = false;
+		bolumTamamlandiMi = false;
+	}
+
+	public virtual void pauseGame()
+	{
+		pauseMenu pauseMenu = this;
+		pauseMenu.pauseMenuGetir();
+		// A tiny nonzero scale stands in for a full stop, so the equality check with 1 still tells
+		// paused from running.
+		Time.timeScale = 1E-05f;
+		Screen.showCursor = false;
+		Screen.lockCursor = true;
+		AudioListener.pause = true;
+	}
+
+	public virtual void OnGUI()
+	{
+		pauseMenu pauseMenu = this;
+		if (paused)
+		{
+			Screen.showCursor = false;
+			Screen.lockCursor = true;
+			if (oyunBittiMi)
+			{
+				// Started every OnGUI call while over; motorDurduMu lets only the first run show
+				// the panel after 2 seconds.
+				StartCoroutine(pauseMenu.pauseMenuGetirOyunBitti());
+				intGirdiMi++;
+				// intGirdiMi works as a once-only latch: the first pass sets it to 5, and later
+				// passes keep it there, so the count is stored and the buttons are disabled only
+				// once.
+				if (intGirdiMi == 1)
+				{
+					intGirdiMi = 5;
+					carptiMi = true;
+					intGecisReklamGosterim++;
+					PlayerPrefs.SetInt("reklamSayisi", intGecisReklamGosterim);
+					butonlariIptalEt();
+				}
+				else if (intGirdiMi > 5)
+				{
+					intGirdiMi = 5;
+				}
+			}
+			else
+			{
+				pauseMenu.pauseMenuGetir();
+			}
+		}
+	}
+
+	private void LoadNextLevel()
+	{
+		pauseMenu pauseMenu = this;
+		int toplamLevel = default(int);
+		int aktifLevel = default(int);
+		toplamLevel = Application.levelCount;
+		aktifLevel = Application.loadedLevel;
+		// Last valid build index; on the last scene the game returns to scene 0 instead of saving
+		// progress.
+		toplamLevel--;
+		if (aktifLevel < toplamLevel)
+		{
+			pauseMenu.levelKaydet(aktifLevel);
+			Application.LoadLevel(aktifLevel + 1);
+		}
+		else
+		{
+			Application.LoadLevel(0);
+		}
+	}
+
+	private void levelKaydet(object levelNumarasi)
+	{
+		// The index must be within leveller, or an out-of-range exception is thrown.
+		leveller[RuntimeServices.UnboxInt32(levelNumarasi)] = 100;
+		// Stored under a key like "level3" with value 100.
+		PlayerPrefs.SetInt(RuntimeServices.op_Addition("level", levelNumarasi), leveller[RuntimeServices.UnboxInt32(levelNumarasi)]);
+		print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("level  ", levelNumarasi), "   kayıt edildi"));
+	}
+
+	public virtual void butonlariIptalEt()
+	{
+		((Behaviour)((ileriGit)GameObject.Find("GlobalControl").GetComponent(typeof(ileriGit)))).enabled = false;
+		// Zeroes the shared drive value and holds the brake so the car stops along with the
+		// disabled controls.
+		ileriGit.deger = 0;
+		ileriGit.frenBasildiMi = true;
+	}
+
+	public virtual void butonlariAktifEt()
+	{
+		((Behaviour)((ileriGit)GameObject.Find("GlobalControl").GetComponent(typeof(ileriGit)))).enabled = true;
+		ileriGit.frenBasildiMi = false;
+	}
+
+	private void pauseMenuGetir()
+	{
+		pausePanel.SetActive(true);
+		GameOverPanel.SetActive(false);
+		// The counter is written only on the first show after a resume; pauseMenuGotur clears the
+		// flag and reloads it.
+		if (!pauseReklamSayisiGirdiMi)
+		{
+			pauseReklamSayisiGirdiMi = true;
+			PlayerPrefs.SetInt("reklamSayisi", intGecisReklamGosterim);
+		}
+	}
+
+	private IEnumerator pauseMenuGetirOyunBitti()
+	{
+		if (motorDurduMu)
+		{
+			yield return new WaitForSeconds(2);
+			GameOverPanel.SetActive(true);
+			pausePanel.SetActive(false);
+			motorDurduMu = false;
+		}
+	}
+
+	private void pauseMenuGotur()
+	{
+		bool flag = true;
+		pausePanel.SetActive(false);
+		if (pauseReklamSayisiGirdiMi == flag)
+		{
+			pauseReklamSayisiGirdiMi = false;
+			intGecisReklamGosterim = PlayerPrefs.GetInt("reklamSayisi");
+		}
+	}
+
+	public virtual void nextLevel()
+	{
+		pauseMenu pauseMenu = this;
+		// Time and audio are restored before leaving, so the next scene does not start paused.
+		resumeGame();
+		pauseMenu.LoadNextLevel();
+		// Runs after LoadLevel, which finishes at end of frame, so this still sees the current
+		// scene index.
+		pauseMenu.levelKaydet(Application.loadedLevel + 1);
+	}
+
+	public virtual void resumeOnClick()
+	{
+		resumeGame();
+		paused = false;
+	}
+
+	public virtual void restartLevel()
+	{
+		resumeGame();
+		Application.LoadLevel(Application.loadedLevel);
+	}
+
+	public virtual void exit()
+	{
+		resumeOnClick();
+		Application.LoadLevel(0);
+	}
+
+	public virtual void pauseResumeOnclick()
+	{
+		if (!oyunBittiMi)
+		{
+			if (Time.timeScale == 1f)
+			{
+				pauseGame();
+				paused = true;
+			}
+			else
+			{
+				resumeGame();
+				paused = false;
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
