@@ -13,9 +13,7 @@ public class terrainCarpisma : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// Needs an object named "MAIN" carrying pauseMenu, or later calls fail with a null
-		// reference.
-		pauseScript = ((pauseMenu)GameObject.Find("MAIN").GetComponent(typeof(pauseMenu)));
+		pauseScript = ((pauseMenu)GameObject.Find("GlobalControl").GetComponent(typeof(pauseMenu)));
 		carControl = ((CarControl)GetComponent(typeof(CarControl)));
 	}
 
