@@ -29,8 +29,7 @@ public class loading : MonoBehaviour
 	{
 		if (av)
 		{
-			// Drawn centred by Update; the quarter-screen rect is fit-scaled, so the 200-pixel
-			// centring offset only matches when a quarter of the screen is near 200 pixels.
+			// Drawn centred by Update in a quarter-screen rect, the texture fit-scaled into it.
 			GUI.DrawTexture(new Rect(loadingX, loadingY, ekranGenisligiX / (float)4, ekranGenisligiY / (float)4), loadingTexture, ScaleMode.ScaleToFit, true, 0);
 		}
 	}
@@ -49,8 +48,8 @@ public class loading : MonoBehaviour
 
 	public virtual void Update()
 	{
-		loadingX = (ekranGenisligiX - (float)200) / (float)2;
-		loadingY = (ekranGenisligiY - (float)200) / (float)2;
+		loadingX = (ekranGenisligiX - ekranGenisligiX / (float)4) / (float)2;
+		loadingY = (ekranGenisligiY - ekranGenisligiY / (float)4) / (float)2;
 		// Shows the overlay only while a level load is in progress, overriding the false set in
 		// Start.
 		if (Application.isLoadingLevel)

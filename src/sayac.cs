@@ -69,6 +69,7 @@ public class sayac : MonoBehaviour
 			kalanZaman = ay;
 			dakika = (int)(kalanZaman / 60);
 			saniye = (int)(kalanZaman % 60);
+			saniyeKesirli = kalanZaman % 60;
 			textGeriyeSayimPro.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(dakika.ToString(), ":"), saniye.ToString("D2"));
 		}
 		// When time runs out the run ends, and the game-over state below is forced on every frame.
