@@ -100,7 +100,7 @@ public class pauseMenu : MonoBehaviour
 			if (oyunBittiMi)
 			{
 				// Started every OnGUI call while over; motorDurduMu lets only the first run show
-				// the panel after 2 seconds.
+				// the panel after 2 real seconds, as pauseGame has all but stopped scaled time.
 				StartCoroutine(pauseMenu.pauseMenuGetirOyunBitti());
 				intGirdiMi++;
 				// intGirdiMi works as a once-only latch: the first pass sets it to 5, and later
@@ -188,7 +188,7 @@ public class pauseMenu : MonoBehaviour
 	{
 		if (motorDurduMu)
 		{
-			yield return new WaitForSeconds(2);
+			yield return new WaitForSecondsRealtime(2);
 			GameOverPanel.SetActive(true);
 			pausePanel.SetActive(false);
 			motorDurduMu = false;

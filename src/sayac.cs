@@ -76,6 +76,7 @@ public class sayac : MonoBehaviour
 		if (!(ay > 0))
 		{
 			ay = 0;
+			saniyeKesirli = 0;
 			zamanBittiMi = true;
 			textGeriyeSayimPro.text = "0:0";
 		}

@@ -29,6 +29,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			Time.now += 0.02 * Time.timeScale;
+			Time.real += 0.02;
 			foreach (MonoBehaviour b in Scripts().Where(b => !b.started))
 			{
 				b.started = true;
@@ -36,7 +37,7 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour b in Scripts())
 				Send(b, "Update");
-			foreach (Coroutine c in coroutines.Where(c => Time.now >= c.until).ToList())
+			foreach (Coroutine c in coroutines.Where(c => c.Now >= c.until).ToList())
 				c.Step();
 			GUI.drawn.Clear();
 			foreach (MonoBehaviour b in Scripts())
@@ -134,12 +135,19 @@ namespace UnityEngine
 
 		internal double until;
 
+		internal bool realtime;
+
+		internal double Now => realtime ? Time.real : Time.now;
+
 		internal Coroutine(IEnumerator routine) => this.routine = routine;
 
 		internal void Step()
 		{
 			if (routine.MoveNext())
-				until = Time.now + (routine.Current is WaitForSeconds w ? w.seconds : 0);
+			{
+				realtime = routine.Current is WaitForSecondsRealtime;
+				until = Now + (routine.Current is WaitForSeconds w ? w.seconds : 0);
+			}
 			else
 				PlayerLoop.coroutines.Remove(this);
 		}
@@ -150,6 +158,11 @@ namespace UnityEngine
 		internal float seconds;
 
 		public WaitForSeconds(float seconds) => this.seconds = seconds;
+	}
+
+	// Waits in unscaled time, which goes on while the time scale is all but zero.
+	public class WaitForSecondsRealtime(float time) : WaitForSeconds(time)
+	{
 	}
 
 	public class Collision(GameObject gameObject)
@@ -208,12 +221,12 @@ namespace UnityEngine
 		public static void DrawTexture(Rect position, Texture2D image, ScaleMode scaleMode = ScaleMode.ScaleToFit, bool alphaBlend = true, float imageAspect = 0) => drawn.Add(image.name + " " + position);
 	}
 
-	// Scaled time, kept in double as Unity keeps it.
+	// Scaled time, kept in double as Unity keeps it, and unscaled time: 0.02 s a frame whatever the scale.
 	public static class Time
 	{
 		public static float timeScale = 1;
 
-		internal static double now, levelStart;
+		internal static double now, levelStart, real;
 
 		public static float time => (float)now;
 

@@ -100,7 +100,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void OnlyACrashIntoKutuEndsAndFreezesTheGame()
+	public void OnlyACrashIntoKutuEndsAndFreezesTheGameThenShowsGameOver()
 	{
 		Begin(2);
 		Do("wait 4", "hit agac");
@@ -108,6 +108,8 @@ public class GameTests
 		Do("hit kutu");
 		Assert.True(Pause.oyunBittiMi && Pause.pausePanel.activeSelf && !ButtonsOn);
 		Assert.Equal(1E-05f, Time.timeScale);
+		Do("wait 3");
+		Assert.True(Pause.GameOverPanel.activeSelf && !Pause.pausePanel.activeSelf);
 	}
 
 	[Fact]
