@@ -135,19 +135,14 @@ namespace UnityEngine
 
 		internal double until;
 
-		internal bool realtime;
-
-		internal double Now => realtime ? Time.real : Time.now;
+		internal double Now => routine.Current is WaitForSecondsRealtime ? Time.real : Time.now;
 
 		internal Coroutine(IEnumerator routine) => this.routine = routine;
 
 		internal void Step()
 		{
 			if (routine.MoveNext())
-			{
-				realtime = routine.Current is WaitForSecondsRealtime;
 				until = Now + (routine.Current is WaitForSeconds w ? w.seconds : 0);
-			}
 			else
 				PlayerLoop.coroutines.Remove(this);
 		}
