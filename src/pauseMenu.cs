@@ -67,9 +67,8 @@ public class pauseMenu : MonoBehaviour
 
 	public virtual void resumeGame()
 	{
-		pauseMenu pauseMenu = this;
 		Time.timeScale = 1f;
-		pauseMenu.pauseMenuGotur();
+		pauseMenuGotur();
 		Screen.showCursor = true;
 		Screen.lockCursor = false;
 		AudioListener.pause = false;
@@ -80,8 +79,7 @@ public class pauseMenu : MonoBehaviour
 
 	public virtual void pauseGame()
 	{
-		pauseMenu pauseMenu = this;
-		pauseMenu.pauseMenuGetir();
+		pauseMenuGetir();
 		// A tiny nonzero scale stands in for a full stop, so the equality check with 1 still tells
 		// paused from running.
 		Time.timeScale = 1E-05f;
@@ -92,7 +90,6 @@ public class pauseMenu : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		pauseMenu pauseMenu = this;
 		if (paused)
 		{
 			Screen.showCursor = false;
@@ -101,7 +98,7 @@ public class pauseMenu : MonoBehaviour
 			{
 				// Started every OnGUI call while over; motorDurduMu lets only the first run show
 				// the panel after 2 real seconds, as pauseGame has all but stopped scaled time.
-				StartCoroutine(pauseMenu.pauseMenuGetirOyunBitti());
+				StartCoroutine(pauseMenuGetirOyunBitti());
 				intGirdiMi++;
 				// intGirdiMi works as a once-only latch: the first pass sets it to 5, and later
 				// passes keep it there, so the count is stored and the buttons are disabled only
@@ -121,24 +118,21 @@ public class pauseMenu : MonoBehaviour
 			}
 			else
 			{
-				pauseMenu.pauseMenuGetir();
+				pauseMenuGetir();
 			}
 		}
 	}
 
 	private void LoadNextLevel()
 	{
-		pauseMenu pauseMenu = this;
-		int toplamLevel = default(int);
-		int aktifLevel = default(int);
-		toplamLevel = Application.levelCount;
-		aktifLevel = Application.loadedLevel;
+		int toplamLevel = Application.levelCount;
+		int aktifLevel = Application.loadedLevel;
 		// Last valid build index; on the last scene the game returns to scene 0 instead of saving
 		// progress.
 		toplamLevel--;
 		if (aktifLevel < toplamLevel)
 		{
-			pauseMenu.levelKaydet(aktifLevel);
+			levelKaydet(aktifLevel);
 			Application.LoadLevel(aktifLevel + 1);
 		}
 		else
@@ -197,9 +191,8 @@ public class pauseMenu : MonoBehaviour
 
 	private void pauseMenuGotur()
 	{
-		bool flag = true;
 		pausePanel.SetActive(false);
-		if (pauseReklamSayisiGirdiMi == flag)
+		if (pauseReklamSayisiGirdiMi)
 		{
 			pauseReklamSayisiGirdiMi = false;
 			intGecisReklamGosterim = PlayerPrefs.GetInt("reklamSayisi");
@@ -208,13 +201,12 @@ public class pauseMenu : MonoBehaviour
 
 	public virtual void nextLevel()
 	{
-		pauseMenu pauseMenu = this;
 		// Time and audio are restored before leaving, so the next scene does not start paused.
 		resumeGame();
-		pauseMenu.LoadNextLevel();
+		LoadNextLevel();
 		// Runs after LoadLevel, which finishes at end of frame, so this still sees the current
 		// scene index.
-		pauseMenu.levelKaydet(Application.loadedLevel + 1);
+		levelKaydet(Application.loadedLevel + 1);
 	}
 
 	public virtual void resumeOnClick()
