@@ -30,7 +30,7 @@ public class loading : MonoBehaviour
 		if (av)
 		{
 			// Drawn centred by Update in a quarter-screen rect, the texture fit-scaled into it.
-			GUI.DrawTexture(new Rect(loadingX, loadingY, ekranGenisligiX / (float)4, ekranGenisligiY / (float)4), loadingTexture, ScaleMode.ScaleToFit, true, 0);
+			GUI.DrawTexture(new Rect(loadingX, loadingY, ekranGenisligiX / 4, ekranGenisligiY / 4), loadingTexture, ScaleMode.ScaleToFit, true, 0);
 		}
 	}
 
@@ -48,8 +48,8 @@ public class loading : MonoBehaviour
 
 	public virtual void Update()
 	{
-		loadingX = (ekranGenisligiX - ekranGenisligiX / (float)4) / (float)2;
-		loadingY = (ekranGenisligiY - ekranGenisligiY / (float)4) / (float)2;
+		loadingX = (ekranGenisligiX - ekranGenisligiX / 4) / 2;
+		loadingY = (ekranGenisligiY - ekranGenisligiY / 4) / 2;
 		// Shows the overlay only while a level load is in progress, overriding the false set in
 		// Start.
 		if (Application.isLoadingLevel)

@@ -23,9 +23,9 @@ public class loading1 : MonoBehaviour
 
 	public float progress;
 
-	public Vector2 pos = new Vector2((float)20, (float)40);
+	public Vector2 pos = new Vector2(20, 40);
 
-	public Vector2 size = new Vector2((float)60, (float)20);
+	public Vector2 size = new Vector2(60, 20);
 
 	public Texture2D progressBarEmpty;
 
@@ -56,7 +56,7 @@ public class loading1 : MonoBehaviour
 	public virtual void Update()
 	{
 		// bolumX and bolumY are divisors; zero gives infinity or NaN positions.
-		loadingX = (ekranGenisligiX - (float)200) / bolumX;
+		loadingX = (ekranGenisligiX - 200) / bolumX;
 		loadingY = ekranGenisligiY / bolumY;
 		if (Application.isLoadingLevel)
 		{

@@ -152,7 +152,7 @@ public class pauseMenu : MonoBehaviour
 
 	public virtual void butonlariIptalEt()
 	{
-		((Behaviour)((ileriGit)GameObject.Find("GlobalControl").GetComponent(typeof(ileriGit)))).enabled = false;
+		((ileriGit)GameObject.Find("GlobalControl").GetComponent(typeof(ileriGit))).enabled = false;
 		// Zeroes the shared drive value and holds the brake so the car stops along with the
 		// disabled controls.
 		ileriGit.deger = 0;
@@ -161,7 +161,7 @@ public class pauseMenu : MonoBehaviour
 
 	public virtual void butonlariAktifEt()
 	{
-		((Behaviour)((ileriGit)GameObject.Find("GlobalControl").GetComponent(typeof(ileriGit)))).enabled = true;
+		((ileriGit)GameObject.Find("GlobalControl").GetComponent(typeof(ileriGit))).enabled = true;
 		ileriGit.frenBasildiMi = false;
 	}
 
