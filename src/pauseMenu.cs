@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UnityScript.Lang;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class pauseMenu : MonoBehaviour
@@ -141,13 +140,13 @@ public class pauseMenu : MonoBehaviour
 		}
 	}
 
-	private void levelKaydet(object levelNumarasi)
+	private void levelKaydet(int levelNumarasi)
 	{
 		// The index must be within leveller, or an out-of-range exception is thrown.
-		leveller[RuntimeServices.UnboxInt32(levelNumarasi)] = 100;
+		leveller[levelNumarasi] = 100;
 		// Stored under a key like "level3" with value 100.
-		PlayerPrefs.SetInt(RuntimeServices.op_Addition("level", levelNumarasi), leveller[RuntimeServices.UnboxInt32(levelNumarasi)]);
-		print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("level  ", levelNumarasi), "   kayıt edildi"));
+		PlayerPrefs.SetInt("level" + levelNumarasi, leveller[levelNumarasi]);
+		print("level  " + levelNumarasi + "   kayıt edildi");
 	}
 
 	public virtual void butonlariIptalEt()

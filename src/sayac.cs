@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UnityScript.Lang;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class sayac : MonoBehaviour
@@ -70,7 +69,7 @@ public class sayac : MonoBehaviour
 			dakika = (int)(kalanZaman / 60);
 			saniye = (int)(kalanZaman % 60);
 			saniyeKesirli = kalanZaman % 60;
-			textGeriyeSayimPro.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(dakika.ToString(), ":"), saniye.ToString("D2"));
+			textGeriyeSayimPro.text = dakika.ToString() + ":" + saniye.ToString("D2");
 		}
 		// When time runs out the run ends, and the game-over state below is forced on every frame.
 		if (!(ay > 0))
@@ -82,7 +81,7 @@ public class sayac : MonoBehaviour
 		}
 		if (!(goSonuc >= 0.001f))
 		{
-			textGeriyeSayimPro.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(dakika.ToString(), ":"), saniyeKesirli.ToString("F2"));
+			textGeriyeSayimPro.text = dakika.ToString() + ":" + saniyeKesirli.ToString("F2");
 			text321GoPro.text = "G O !";
 			// The brake is released once at GO, so later frames do not override other brake
 			// changes.

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UnityScript.Lang;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class skorGetir : MonoBehaviour
@@ -17,7 +16,7 @@ public class skorGetir : MonoBehaviour
 	public virtual void Start()
 	{
 		// Shows 0 when no high score has been saved yet.
-		toplamYazi = RuntimeServices.op_Addition("Best Skor : ", PlayerPrefs.GetInt("yuksekSkor").ToString());
+		toplamYazi = "Best Skor : " + PlayerPrefs.GetInt("yuksekSkor").ToString();
 		SkorText.text = toplamYazi;
 	}
 
