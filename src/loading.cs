@@ -38,8 +38,8 @@ public class loading : MonoBehaviour
 	{
 		ekranGenisligiX = Screen.width;
 		ekranGenisligiY = Screen.height;
-		// A value of -1 keeps the screen from dimming while this scene runs.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen from dimming while this scene runs.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		if (av)
 		{
 			av = false;

@@ -35,7 +35,7 @@ public class loading1 : MonoBehaviour
 	{
 		ekranGenisligiX = Screen.width;
 		ekranGenisligiY = Screen.height;
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// Starts hidden; Update turns it on again only while a level is loading.
 		if (loading)
 		{

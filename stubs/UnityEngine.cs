@@ -196,6 +196,11 @@ namespace UnityEngine
 		public static bool showCursor, lockCursor;
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class AudioListener
 	{
 		public static bool pause;
